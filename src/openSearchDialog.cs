@@ -158,7 +158,6 @@ namespace MemoEditor {
 			// 
 			// SearchBt
 			// 
-			this.SearchBt.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.SearchBt.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
 			this.SearchBt.Location = new System.Drawing.Point(285, 16);
 			this.SearchBt.Name = "SearchBt";
@@ -170,7 +169,6 @@ namespace MemoEditor {
 			// 
 			// ReplAllBt
 			// 
-			this.ReplAllBt.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.ReplAllBt.Enabled = false;
 			this.ReplAllBt.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
 			this.ReplAllBt.Location = new System.Drawing.Point(285, 45);
@@ -415,11 +413,14 @@ namespace MemoEditor {
 			// Both buttons return DialogResult.OK, so ObjType ("normal" or "all") is what tells
 			// the caller which run was requested.
 			this.ObjType = "normal";                    // 登録ロジックのため
+			// Closing here, after the history is taken, lets FormClosed save it.
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void ReplAllBt_Click( object sender, EventArgs e ) {
 			historyItemsSave();
 			this.ObjType = "all";
+			this.DialogResult = DialogResult.OK;
 		}
 
 		private void searchHistoryBox_KeyDown( object sender, KeyEventArgs e ) {
