@@ -233,9 +233,10 @@ namespace MemoEditor
             RichTextBox rb = this.ActiveMemo;
             string text = rb.Text;
             StringBuilder sb = new StringBuilder();
+            findOp op = FindOption(sd);
             int from = 0;
             int pos;
-            while (sd.SearchText != "" && (pos = Find(text, sd.SearchText, from, false, FindOption(sd))) >= 0)
+            while (sd.SearchText != "" && (pos = Find(text, sd.SearchText, from, false, op)) >= 0)
             {
                 sb.Append(text, from, pos - from).Append(sd.ReplaceText);
                 from = pos + sd.SearchText.Length;

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -124,6 +125,29 @@ namespace MemoEditor.Tests
             Assert.Equal(new[] { "abc", "BC" }, shown);
             Assert.Equal(new object[] { "one", "two" }, items);
             Assert.Equal("one\ttwo\t", LoadDat()["searchHistoryBox"]);
+        }
+
+        [Fact]
+        public void DeleteOnTheOpenListRemovesTheSelectedEntryButNeverTheLast()
+        {
+            Run("tsSearch", "abc", false, false, "SearchBt");
+            object[] left = null;
+            OnForm<openSearchDialog>(sd =>
+            {
+                ComboBox box = Find<ComboBox>(sd, "searchHistoryBox");
+                box.DroppedDown = true;
+                for (int i = 0; i < 3; i++)
+                {
+                    box.SelectedIndex = 0;
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(box, new object[] { new KeyEventArgs(Keys.Delete) });
+                }
+                left = box.Items.Cast<object>().ToArray();
+                Click(sd, "CancelBt");
+            });
+            Menu("tsSearch");
+
+            Assert.Equal(new object[] { "" }, left);
         }
     }
 }
