@@ -503,6 +503,7 @@ namespace MemoEditor {
 			// 
 			// cbTabAlignmentChange
 			// 
+			this.cbTabAlignmentChange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cbTabAlignmentChange.FormattingEnabled = true;
 			this.cbTabAlignmentChange.Items.AddRange(new object[] {
 				"Top",
@@ -554,6 +555,7 @@ namespace MemoEditor {
 			// 
 			// cbTabAppearance
 			// 
+			this.cbTabAppearance.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cbTabAppearance.FormattingEnabled = true;
 			this.cbTabAppearance.Items.AddRange(new object[] {
 				"Normal",
@@ -1506,6 +1508,8 @@ namespace MemoEditor {
 			
 			// 色の反映
 			AllColorAply();
+			DoHighLight();
+			DoHtmlStrong();
 		}
 
 
@@ -1521,6 +1525,8 @@ namespace MemoEditor {
 
 			// 色の反映
 			AllColorAply();
+			DoHighLight();
+			DoHtmlStrong();
 		}
 
 
@@ -1539,6 +1545,7 @@ namespace MemoEditor {
 
 			// ハイライト判定
 			DoHighLight();
+			DoHtmlStrong();
 		}
 
 
@@ -1557,6 +1564,7 @@ namespace MemoEditor {
 
 			// ハイライト判定
 			DoHighLight();
+			DoHtmlStrong();
 		}
 
 
@@ -1575,6 +1583,7 @@ namespace MemoEditor {
 
 			// HTMLタグ強調
 			DoHtmlStrong();
+			DoHighLight();
 		}
 
 

@@ -27,13 +27,13 @@ namespace MemoEditor
 
         public static object LoadFromBinary(string fn)
         {
-            FileStream fs = new FileStream(fn, FileMode.Open, FileAccess.Read);
-            BinaryFormatter bf = new BinaryFormatter();
+            using (FileStream fs = new FileStream(fn, FileMode.Open, FileAccess.Read))
+            {
+                BinaryFormatter bf = new BinaryFormatter();
 
-            // 逆直列化して、渡されたストリームから読み込む
-            object hist = bf.Deserialize(fs);
-            fs.Close();
-            return hist;
+                // 逆直列化して、渡されたストリームから読み込む
+                return bf.Deserialize(fs);
+            }
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace MemoEditor
             string errpath = Application.StartupPath + "\\err.log";
             err = System.DateTime.Now.ToString() + " " + err;
             StreamWriter sw = new StreamWriter(errpath, true, Encoding.GetEncoding("sjis"));
-            sw.Write(err);
+            sw.WriteLine(err);
             sw.Close();
         }
 
@@ -295,7 +295,7 @@ namespace MemoEditor
         public static string ChangeSaveDir(string path, int id)
         {
             DirectoryInfo DI = new DirectoryInfo(path);
-            string[] dirname = path.Split("_".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            string[] dirname = DI.Name.Split("_".ToCharArray(), 2, StringSplitOptions.RemoveEmptyEntries);
             dirname[0] = (10000 + id) + "_";
             string NewDirName = Application.StartupPath + "\\AutoSave\\" + dirname[0] + dirname[1];
             DI.MoveTo(NewDirName);
@@ -313,7 +313,7 @@ namespace MemoEditor
             string[] dirs = Directory.GetDirectories(Application.StartupPath + "\\AutoSave", "*");
             for (int i = 0; i < dirs.Length; i++)
             {
-                string[] path = dirs[i].Split("_".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                string[] path = Path.GetFileName(dirs[i]).Split("_".ToCharArray(), 2, StringSplitOptions.RemoveEmptyEntries);
                 if (!Regex.IsMatch(path[0], "" + (10000 + i)))
                 {
                     //new Directory -- Rename

@@ -60,7 +60,7 @@ namespace MemoEditor
         private void TabUpClick(object sender, EventArgs e)
         {
             //一番上以外ならば移動を行う
-            if (this.treeView1.SelectedNode != this.treeView1.TopNode)
+            if (this.treeView1.SelectedNode != this.treeView1.Nodes[0])
             {
                 //選択ノードと入れ替え対象ノードを退避
                 TreeNode selnode = this.treeView1.SelectedNode;
@@ -100,7 +100,7 @@ namespace MemoEditor
         private void TabTopClick(object sender, EventArgs e)
         {
             //一番上以外ならば移動を行う
-            if (this.treeView1.SelectedNode != this.treeView1.TopNode)
+            if (this.treeView1.SelectedNode != this.treeView1.Nodes[0])
             {
                 TreeNode selnode = this.treeView1.SelectedNode;
                 TreeNode prenode = this.treeView1.TopNode;

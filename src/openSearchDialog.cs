@@ -384,14 +384,17 @@ namespace MemoEditor {
 			// 置換する項目があれば取得。
 			if( CanReplace ) {
 				this.CheckReplace = CanReplaceExec.Checked;
-				// The current text is appended every run, even when empty or already in the list,
-				// so duplicates build up in the saved history.
-				replaceHistlyBox.Items.Add( replaceHistlyBox.Text );
+				// The current text is added only when it is not in the list yet.
+				if( !replaceHistlyBox.Items.Contains( replaceHistlyBox.Text ) ) {
+					replaceHistlyBox.Items.Add( replaceHistlyBox.Text );
+				}
 				this.ReplaceText = replaceHistlyBox.Text;
 			}
 			this.CheckReverse = SearchReverse.Checked;
 			this.SearchText = searchHistoryBox.Text;
-			searchHistoryBox.Items.Add( searchHistoryBox.Text );
+			if( !searchHistoryBox.Items.Contains( searchHistoryBox.Text ) ) {
+				searchHistoryBox.Items.Add( searchHistoryBox.Text );
+			}
 		}
 
 		private void openSearchDialog_FormClosed( object sender, FormClosedEventArgs e ) {

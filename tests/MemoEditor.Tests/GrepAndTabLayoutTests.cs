@@ -84,6 +84,35 @@ namespace MemoEditor.Tests
         }
 
         [Fact]
+        public void UpAndTopGoByTheFirstEntryEvenWhenTheListIsScrolled()
+        {
+            for (int i = 0; i < 29; i++)
+            {
+                Menu("tsNewMemo");
+            }
+            string[] moved = null;
+            OnForm<TabLayoutEdit>(tle =>
+            {
+                TreeView list = Find<TreeView>(tle, "treeView1");
+                list.SelectedNode = list.Nodes[0];
+                list.TopNode = list.Nodes[5];
+                Click(tle, "btTabUp");
+                list.SelectedNode = list.Nodes[5];
+                list.TopNode = list.Nodes[5];
+                Click(tle, "btTabTop");
+                list.SelectedNode = list.Nodes[1];
+                list.TopNode = list.Nodes[1];
+                Click(tle, "btTabUp");
+                moved = list.Nodes.Cast<TreeNode>().Take(3).Select(n => n.Text).ToArray();
+                Click(tle, "btCancel");
+            });
+
+            Menu("tsTabLayout");
+
+            Assert.Equal(new[] { "ID0: メモ1", "ID5: メモ6", "ID1: メモ2" }, moved);
+        }
+
+        [Fact]
         public void TheContextMenuMovesEntriesAndCancelLeavesTheTabs()
         {
             Menu("tsNewMemo");

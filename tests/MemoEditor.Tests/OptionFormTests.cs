@@ -19,6 +19,8 @@ namespace MemoEditor.Tests
             {
                 Assert.Equal("ControlKey+ShiftKey+U", Find<TextBox>(of, "tbGlobalKey").Text);
                 Find<ComboBox>(of, "cbTabAppearance").SelectedItem = "Buttons";
+                // A name that is not in the list is not taken.
+                Find<ComboBox>(of, "cbTabAlignmentChange").Text = "Middle";
                 Find<CheckBox>(of, "chkTabMultiLine").Checked = false;
                 Find<CheckBox>(of, "chkTopMost").Checked = true;
                 Find<CheckBox>(of, "chkIsShowTskbar").Checked = false;
@@ -28,6 +30,7 @@ namespace MemoEditor.Tests
             Menu("tsOption");
 
             Assert.Equal("Buttons", LoadDat()["cbTabAppearance"]);
+            Assert.Equal("Top", LoadDat()["cbTabAlignmentChange"]);
             Assert.True(File.Exists(InsertTxt));
             Assert.Equal(TabAppearance.Buttons, Tabs.Appearance);
             Assert.False(Tabs.Multiline);
