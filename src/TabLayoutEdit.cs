@@ -103,7 +103,6 @@ namespace MemoEditor
             if (this.treeView1.SelectedNode != this.treeView1.Nodes[0])
             {
                 TreeNode selnode = this.treeView1.SelectedNode;
-                TreeNode prenode = this.treeView1.TopNode;
                 this.treeView1.SelectedNode.Remove();
                 this.treeView1.Nodes.Insert(0, selnode);
                 this.treeView1.SelectedNode = selnode;
@@ -214,9 +213,7 @@ namespace MemoEditor
             // 
             this.tsTblMenuUp.Name = "tsTblMenuUp";
             this.tsTblMenuUp.ShortcutKeyDisplayString = "Alt+↑";
-            this.tsTblMenuUp.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton) 
-            | System.Windows.Forms.Keys.Space) 
-            | System.Windows.Forms.Keys.Alt)));
+            this.tsTblMenuUp.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Up)));
             this.tsTblMenuUp.Size = new System.Drawing.Size(223, 22);
             this.tsTblMenuUp.Text = "一つ上に移動 (&U)";
             this.tsTblMenuUp.Click += new System.EventHandler(this.TabUpClick);
@@ -225,8 +222,7 @@ namespace MemoEditor
             // 
             this.tsTblMenuDown.Name = "tsTblMenuDown";
             this.tsTblMenuDown.ShortcutKeyDisplayString = "Alt+↓";
-            this.tsTblMenuDown.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.Space) 
-            | System.Windows.Forms.Keys.Alt)));
+            this.tsTblMenuDown.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Down)));
             this.tsTblMenuDown.Size = new System.Drawing.Size(223, 22);
             this.tsTblMenuDown.Text = "一つ下に移動 (&D)";
             this.tsTblMenuDown.Click += new System.EventHandler(this.TabDownClick);
@@ -235,10 +231,8 @@ namespace MemoEditor
             // 
             this.tsTblMenuTop.Name = "tsTblMenuTop";
             this.tsTblMenuTop.ShortcutKeyDisplayString = "Ctrl+Alt+↑";
-            this.tsTblMenuTop.ShortcutKeys = ((System.Windows.Forms.Keys)(((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton) 
-            | System.Windows.Forms.Keys.Space) 
-            | System.Windows.Forms.Keys.Control)
-            | System.Windows.Forms.Keys.Alt)));
+            this.tsTblMenuTop.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Alt) 
+            | System.Windows.Forms.Keys.Up)));
             this.tsTblMenuTop.Size = new System.Drawing.Size(223, 22);
             this.tsTblMenuTop.Text = "最上位へ移動 (&T)";
             this.tsTblMenuTop.Click += new System.EventHandler(this.TabTopClick);
@@ -247,9 +241,8 @@ namespace MemoEditor
             // 
             this.tsTblMenuBottom.Name = "tsTblMenuBottom";
             this.tsTblMenuBottom.ShortcutKeyDisplayString = "Ctrl+Alt+↓";
-            this.tsTblMenuBottom.ShortcutKeys = ((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.Space) 
-            | System.Windows.Forms.Keys.Control)
-            | System.Windows.Forms.Keys.Alt)));
+            this.tsTblMenuBottom.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Alt) 
+            | System.Windows.Forms.Keys.Down)));
             this.tsTblMenuBottom.Size = new System.Drawing.Size(223, 22);
             this.tsTblMenuBottom.Text = "最下位へ移動 (&B)";
             this.tsTblMenuBottom.Click += new System.EventHandler(this.TabBottomClick);
