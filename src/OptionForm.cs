@@ -1407,7 +1407,7 @@ namespace MemoEditor {
 
 			// Colours are applied before highlighting. Setting ForeColor on the whole box would
 			// overwrite the per-selection colours set by DoHighLight and DoHtmlStrong.
-			AllColorAply();
+			AllColorApply();
 			DoHighLight();
 			DoHtmlStrong();
 		}
@@ -1507,7 +1507,7 @@ namespace MemoEditor {
 			}
 			
 			// 色の反映
-			AllColorAply();
+			AllColorApply();
 			DoHighLight();
 			DoHtmlStrong();
 		}
@@ -1524,7 +1524,7 @@ namespace MemoEditor {
 			}
 
 			// 色の反映
-			AllColorAply();
+			AllColorApply();
 			DoHighLight();
 			DoHtmlStrong();
 		}
@@ -1541,7 +1541,7 @@ namespace MemoEditor {
 			}
 
 			// 色の反映
-			AllColorAply();
+			AllColorApply();
 
 			// ハイライト判定
 			DoHighLight();
@@ -1560,7 +1560,7 @@ namespace MemoEditor {
 			}
 
 			// 色の反映
-			AllColorAply();
+			AllColorApply();
 
 			// ハイライト判定
 			DoHighLight();
@@ -1579,7 +1579,7 @@ namespace MemoEditor {
 			}
 
 			// 色の反映
-			AllColorAply();
+			AllColorApply();
 
 			// HTMLタグ強調
 			DoHtmlStrong();
@@ -1601,7 +1601,7 @@ namespace MemoEditor {
 			for (int i = 0; i < mat.Count; i++) {
 				richTextBox2.Select(mat[i].Index, mat[i].Length);
 				richTextBox2.SelectionColor		= DEF_HTMLSTCR;
-				// The bold font is built from richTextBox1's font, which AllColorAply sets to
+				// The bold font is built from richTextBox1's font, which AllColorApply sets to
 				// DEF_INPFONT, so it follows the chosen input font.
 				richTextBox2.SelectionFont		= new Font(richTextBox1.Font.FontFamily, richTextBox1.Font.Size, FontStyle.Bold);
 			}
@@ -1637,7 +1637,7 @@ namespace MemoEditor {
 		/// <summary>
 		/// 各コントロールに対して色を適用する
 		/// </summary>
-		private void AllColorAply() {
+		private void AllColorApply() {
 			btInputFont.ForeColor	= this.DEF_IMPFORC;
 			
 			//入力（ようはフォーカスが当たってない状態の全テキストボックス）

@@ -72,10 +72,10 @@ namespace MemoEditor
         /// </summary>
         /// <param name="path"></param>
         /// <param name="rec"></param>
-        /// <param name="apend"></param>
-        public static void WriteRecLog(string path, string rec, bool apend)
+        /// <param name="append"></param>
+        public static void WriteRecLog(string path, string rec, bool append)
         {
-            StreamWriter sw = new StreamWriter(path, apend, Encoding.GetEncoding("sjis"));
+            StreamWriter sw = new StreamWriter(path, append, Encoding.GetEncoding("sjis"));
             sw.Write(rec);
             sw.Close();
         }

@@ -340,10 +340,10 @@ namespace MemoEditor {
 				hs = (Hashtable)Support.LoadFromBinary( FN_MEDAT );
 
 				if( hs.Contains( searchHistoryBox.Name ) ) {
-					SetHistlyStrings( (string)hs[ searchHistoryBox.Name ], searchHistoryBox );
+					SetHistoryStrings( (string)hs[ searchHistoryBox.Name ], searchHistoryBox );
 				}
 				if( hs.Contains( replaceHistlyBox.Name ) ) {
-					SetHistlyStrings( (string)hs[ replaceHistlyBox.Name ], replaceHistlyBox );
+					SetHistoryStrings( (string)hs[ replaceHistlyBox.Name ], replaceHistlyBox );
 				}
 
 				if( hs.Contains( CanReplaceExec.Name ) ) {
@@ -366,7 +366,7 @@ namespace MemoEditor {
 
 		}
 
-		private void SetHistlyStrings( string s, ComboBox cb ) {
+		private void SetHistoryStrings( string s, ComboBox cb ) {
 			// History is stored as one tab-joined string. An entry containing a tab comes back as
 			// two items, and an empty stored string yields one empty item.
 			string[] arr = s.Split( "\t".ToCharArray() );
