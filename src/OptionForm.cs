@@ -1840,8 +1840,7 @@ namespace MemoEditor {
 
 
 		private void cbTabAlignmentChange_SelectedValueChanged(object sender, System.EventArgs e) {
-			string str = cbTabAlignmentChange.Text;
-			tabControl2.Alignment = (System.Windows.Forms.TabAlignment)Enum.Parse(tabControl2.Alignment.GetType(), str);
+			tabControl2.Alignment = (System.Windows.Forms.TabAlignment)Enum.Parse(tabControl2.Alignment.GetType(), cbTabAlignmentChange.Text);
 		}
 
 

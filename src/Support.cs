@@ -101,8 +101,7 @@ namespace MemoEditor
         public static bool CheckFileSize(string fn)
         {
             FileInfo fi = new FileInfo(fn);
-            long ln = fi.Length;
-            if (ln == 0)
+            if (fi.Length == 0)
             {
                 return false;
             }
