@@ -26,8 +26,8 @@ namespace MemoEditor {
 		private System.Windows.Forms.CheckBox CanReplaceExec;
 		private System.Windows.Forms.CheckBox SearchReverse;
 		private System.Windows.Forms.ToolTip toolTip1;
-		private Button btReplaceHistoryClear;
-		private Button btSearchHistoryClear;
+		private Button btReplaceHistoryEdit;
+		private Button btSearchHistoryEdit;
 		private bool canReplace;
 		private bool checkReplace;
 		private bool canReplaceMore;
@@ -52,8 +52,8 @@ namespace MemoEditor {
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.btReplaceHistoryClear = new System.Windows.Forms.Button();
-			this.btSearchHistoryClear = new System.Windows.Forms.Button();
+			this.btReplaceHistoryEdit = new System.Windows.Forms.Button();
+			this.btSearchHistoryEdit = new System.Windows.Forms.Button();
 			this.SearchReverse = new System.Windows.Forms.CheckBox();
 			this.HighLowUnCheck = new System.Windows.Forms.CheckBox();
 			this.CanReplaceExec = new System.Windows.Forms.CheckBox();
@@ -70,8 +70,8 @@ namespace MemoEditor {
 			// 
 			// groupBox1
 			// 
-			this.groupBox1.Controls.Add(this.btReplaceHistoryClear);
-			this.groupBox1.Controls.Add(this.btSearchHistoryClear);
+			this.groupBox1.Controls.Add(this.btReplaceHistoryEdit);
+			this.groupBox1.Controls.Add(this.btSearchHistoryEdit);
 			this.groupBox1.Controls.Add(this.SearchReverse);
 			this.groupBox1.Controls.Add(this.HighLowUnCheck);
 			this.groupBox1.Controls.Add(this.CanReplaceExec);
@@ -88,28 +88,28 @@ namespace MemoEditor {
 			this.groupBox1.TabIndex = 0;
 			this.groupBox1.TabStop = false;
 			// 
-			// btReplaceHistoryClear
+			// btReplaceHistoryEdit
 			// 
-			this.btReplaceHistoryClear.Enabled = false;
-			this.btReplaceHistoryClear.Location = new System.Drawing.Point(257, 42);
-			this.btReplaceHistoryClear.Name = "btReplaceHistoryClear";
-			this.btReplaceHistoryClear.Size = new System.Drawing.Size(16, 20);
-			this.btReplaceHistoryClear.TabIndex = 13;
-			this.btReplaceHistoryClear.Text = "|";
-			this.toolTip1.SetToolTip(this.btReplaceHistoryClear, "置換の履歴を編集します。");
-			this.btReplaceHistoryClear.UseVisualStyleBackColor = true;
-			this.btReplaceHistoryClear.Click += new System.EventHandler(this.btReplaceHistoryClear_Click);
+			this.btReplaceHistoryEdit.Enabled = false;
+			this.btReplaceHistoryEdit.Location = new System.Drawing.Point(257, 42);
+			this.btReplaceHistoryEdit.Name = "btReplaceHistoryEdit";
+			this.btReplaceHistoryEdit.Size = new System.Drawing.Size(16, 20);
+			this.btReplaceHistoryEdit.TabIndex = 13;
+			this.btReplaceHistoryEdit.Text = "|";
+			this.toolTip1.SetToolTip(this.btReplaceHistoryEdit, "置換の履歴を編集します。");
+			this.btReplaceHistoryEdit.UseVisualStyleBackColor = true;
+			this.btReplaceHistoryEdit.Click += new System.EventHandler(this.btReplaceHistoryEdit_Click);
 			// 
-			// btSearchHistoryClear
+			// btSearchHistoryEdit
 			// 
-			this.btSearchHistoryClear.Location = new System.Drawing.Point(257, 18);
-			this.btSearchHistoryClear.Name = "btSearchHistoryClear";
-			this.btSearchHistoryClear.Size = new System.Drawing.Size(16, 20);
-			this.btSearchHistoryClear.TabIndex = 12;
-			this.btSearchHistoryClear.Text = "|";
-			this.toolTip1.SetToolTip(this.btSearchHistoryClear, "検索の履歴を編集します。");
-			this.btSearchHistoryClear.UseVisualStyleBackColor = true;
-			this.btSearchHistoryClear.Click += new System.EventHandler(this.btSearchHistoryClear_Click);
+			this.btSearchHistoryEdit.Location = new System.Drawing.Point(257, 18);
+			this.btSearchHistoryEdit.Name = "btSearchHistoryEdit";
+			this.btSearchHistoryEdit.Size = new System.Drawing.Size(16, 20);
+			this.btSearchHistoryEdit.TabIndex = 12;
+			this.btSearchHistoryEdit.Text = "|";
+			this.toolTip1.SetToolTip(this.btSearchHistoryEdit, "検索の履歴を編集します。");
+			this.btSearchHistoryEdit.UseVisualStyleBackColor = true;
+			this.btSearchHistoryEdit.Click += new System.EventHandler(this.btSearchHistoryEdit_Click);
 			// 
 			// SearchReverse
 			// 
@@ -317,7 +317,7 @@ namespace MemoEditor {
 			CanReplaceExec.Enabled = CanReplace;
 			replaceHistlyBox.Enabled = CanReplace;
 			ReplAllBt.Enabled = CanReplace;
-			btReplaceHistoryClear.Enabled = CanReplace;
+			btReplaceHistoryEdit.Enabled = CanReplace;
 		}
 
 		private void checkBox1_CheckedChanged( object sender, EventArgs e ) {
@@ -442,11 +442,11 @@ namespace MemoEditor {
 			}
 		}
 
-		private void btSearchHistoryClear_Click( object sender, EventArgs e ) {
+		private void btSearchHistoryEdit_Click( object sender, EventArgs e ) {
 			MemoEditor.Support.HistoryUpdate( ref searchHistoryBox );
 		}
 
-		private void btReplaceHistoryClear_Click( object sender, EventArgs e ) {
+		private void btReplaceHistoryEdit_Click( object sender, EventArgs e ) {
 			MemoEditor.Support.HistoryUpdate( ref replaceHistlyBox );
 		}
 	}

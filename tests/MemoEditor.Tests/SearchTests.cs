@@ -115,7 +115,7 @@ namespace MemoEditor.Tests
                     AnswerMessage(DialogResult.OK);
                     Click(he, "btOK");
                 });
-                Click(sd, "btSearchHistoryClear");
+                Click(sd, "btSearchHistoryEdit");
                 ComboBox box = Find<ComboBox>(sd, "searchHistoryBox");
                 items = box.Items.Cast<object>().ToArray();
                 Click(sd, "CancelBt");
