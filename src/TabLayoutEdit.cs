@@ -84,9 +84,9 @@ namespace MemoEditor
             if (this.treeView1.SelectedNode != this.treeView1.Nodes[this.treeView1.Nodes.Count - 1])
             {
                 TreeNode selnode = this.treeView1.SelectedNode;
-                TreeNode prenode = this.treeView1.SelectedNode.NextNode;
+                TreeNode nextnode = this.treeView1.SelectedNode.NextNode;
                 this.treeView1.SelectedNode.Remove();
-                this.treeView1.Nodes.Insert(prenode.Index + 1, selnode);
+                this.treeView1.Nodes.Insert(nextnode.Index + 1, selnode);
                 this.treeView1.SelectedNode = selnode;
             }
         }
@@ -121,9 +121,9 @@ namespace MemoEditor
             if (this.treeView1.SelectedNode != this.treeView1.Nodes[treeView1.Nodes.Count - 1])
             {
                 TreeNode selnode = this.treeView1.SelectedNode;
-                TreeNode prenode = this.treeView1.Nodes[treeView1.Nodes.Count - 1];
+                TreeNode lastnode = this.treeView1.Nodes[treeView1.Nodes.Count - 1];
                 this.treeView1.SelectedNode.Remove();
-                this.treeView1.Nodes.Insert(prenode.Index + 1, selnode);
+                this.treeView1.Nodes.Insert(lastnode.Index + 1, selnode);
                 this.treeView1.SelectedNode = selnode;
             }
         }
