@@ -283,6 +283,7 @@ namespace MemoEditor
                 if (tle.ShowDialog(this) == DialogResult.OK)
                 {
                     TabPage sel = this.tabControl1.SelectedTab;
+                    this.tabControl1.Focus();
                     this.tabControl1.TabPages.Clear();
                     this.tabControl1.TabPages.AddRange((TabPage[])tle.TArray.ToArray(typeof(TabPage)));
                     this.tabControl1.SelectedTab = sel;

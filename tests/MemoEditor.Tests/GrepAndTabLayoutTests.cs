@@ -67,6 +67,7 @@ namespace MemoEditor.Tests
             Menu("tsNewMemo");
             Menu("tsNewMemo");
             Memo(2).Text = "third";
+            Memo(2).Focus();
             OnForm<TabLayoutEdit>(tle =>
             {
                 TreeView list = Find<TreeView>(tle, "treeView1");
